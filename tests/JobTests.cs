@@ -89,7 +89,11 @@ public class JobTests
     [Fact]
     public void Target_is_chosen_and_play_opens_the_table()
     {
-        ToTable(2, "Difficulty_3");
+        ToTarget(2);
+        Do("click Difficulty_3", "wait 0.1");
+        Assert.Equal("Difficulty_3 [100]", Line("Difficulty_3"));
+        Assert.Equal("Difficulty_1 [50] (45,45,45,255)", Line("Difficulty_1"));
+        Do("click Play");
         Assert.Equal(100, Game_Manager.Game_for);
         Assert.Null(Line("Difficulty"));
         Assert.Equal("Name_2: \"P2\"", Line("Name_2"));

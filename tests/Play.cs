@@ -57,14 +57,31 @@ static class Play
         return match.Success ? match.Value.Trim() : null;
     }
 
-    /// <summary>From the first start to the table, through every page, with these players.</summary>
-    public static void ToTable(int players, string target = "Difficulty_1")
+    /// <summary>From the first start to the target page, with these players and two drinks.</summary>
+    public static void ToTarget(int players)
     {
         FirstStart();
         Do("click ENG", "click New_game", "click Skip");
         for (int i = 1; i <= players; i++)
             Do("click Player_" + i, "type T" + i + " P" + i);
-        Do("click Pl_Choose_next", "click Skip", "click Item_pivo", "click Item_vodka", "click Drinks_next", "click " + target, "click Play");
+        Do("click Pl_Choose_next", "click Skip", "click Item_pivo", "click Item_vodka", "click Drinks_next");
+    }
+
+    /// <summary>From the first start to the table, through every page.</summary>
+    public static void ToTable(int players)
+    {
+        ToTarget(players);
+        Do("click Play");
+    }
+
+    /// <summary>A script on the named child of an active object, shown or not.</summary>
+    public static T Part<T>(string parent, string child) where T : class
+    {
+        var t = GameObject.Find(parent).transform;
+        for (int i = 0; i < t.childCount; i++)
+            if (t.GetChild(i).gameObject.name == child)
+                return t.GetChild(i).gameObject.GetComponent<T>();
+        return null;
     }
 
     /// <summary>Skips the turn panel, taps the deck and lets the card open; closes each other card
