@@ -218,7 +218,7 @@ public static class Scene
         var pauseMenu = Picture("Pause_menu", hud, "pause menu", false);
         var resume = Label("Pause_continue", pauseMenu, "Continue", "Продолжить").AddComponent<Continue>();
         var toMenu = Label("Pause_to_menu", pauseMenu, "Menu", "Меню").AddComponent<GO_to_menu>();
-        var barButton = Picture("Bar_button", hud, "bar");
+        var barButton = Picture("Bar_button", hud, "to the bar");
         var toBar = barButton.AddComponent<GO_to_bar>();
         var tableBack = Picture("Table_back", hud, "table background");
         var toTable = bar.AddComponent<GO_to_table>();
