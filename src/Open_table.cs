@@ -12,10 +12,19 @@ public class Open_table : MonoBehaviour {
 	
 	/// <summary>
 	/// Activates the table matching Game_Manager.Players_count, zeroes scores for exactly that many
-	/// players, then starts the round. A count outside 2 to 8 does nothing: no table opens and no
-	/// score is reset.
+	/// players, then starts the round. A count outside 2 to 8 opens no table.
 	/// </summary>
 	public void Show_table () {
+		// Every seat first goes back to -500, the score of a seat nobody takes, which the trap and
+		// bonus cards pass over; so no score left from an earlier game with more players counts.
+		Game_Manager.P1_score = -500;
+		Game_Manager.P2_score = -500;
+		Game_Manager.P3_score = -500;
+		Game_Manager.P4_score = -500;
+		Game_Manager.P5_score = -500;
+		Game_Manager.P6_score = -500;
+		Game_Manager.P7_score = -500;
+		Game_Manager.P8_score = -500;
 		if (Game_Manager.Players_count == 2) {
 			Stol_2.SetActive (true);
 			Game_Manager.P1_score = 0;
@@ -29,8 +38,8 @@ public class Open_table : MonoBehaviour {
 			Game_Manager.P1_score = 0;
 			Game_Manager.P2_score = 0;
 			Game_Manager.P3_score = 0;
-			// Only the scores up to the player count are reset; for 3 players, P4 to P8 keep
-			// whatever values they held.
+			// Only the scores up to the player count are zeroed; for 3 players, P4 to P8 stay at
+			// -500.
 			Stol_3.GetComponent<Gameplay> ().Start_Game ();
 		}
 		if (Game_Manager.Players_count == 4) {

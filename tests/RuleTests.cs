@@ -61,6 +61,18 @@ public class RuleTests
     }
 
     [Fact]
+    public void A_smaller_game_after_a_larger_one_leaves_the_old_scores_out()
+    {
+        ToTarget(2);
+        Game_Manager.P3_score = 60;
+        Do("click Play");
+        DrawUntil("Choose");
+        Do("click Pass");
+        Assert.Null(Line("Victory"));
+        Assert.Equal(-500, Game_Manager.P3_score);
+    }
+
+    [Fact]
     public void The_exclusive_pack_needs_an_owner_name_which_is_kept_for_the_next_start()
     {
         FirstStart();
