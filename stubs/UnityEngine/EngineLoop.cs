@@ -23,12 +23,13 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            // A Start may hide objects whose behaviours were listed: those start once shown again.
             bool started;
             do
             {
                 started = false;
                 foreach (var b in Behaviours())
-                    if (!b.Started)
+                    if (!b.Started && b.gameObject.activeInHierarchy)
                     {
                         b.Started = true;
                         started = true;
