@@ -389,8 +389,8 @@ public class Trap_start : MonoBehaviour
                 Trap_Text.GetComponent<Text>().text = "You're late for a free wine tasting. All but you received, +1";
             }
 
-            // A score of exactly -500 is skipped by every gift. No other code shown here ever sets
-            // a score to -500.
+            // A score of exactly -500 is skipped by every gift. Seats nobody takes stand at -500, set
+            // by Game_Manager and by Open_table.Show_table, so the gifts pass them over.
             if (Game_Manager.P1_score != -500) {
                 Game_Manager.P1_score += 1;
             }
