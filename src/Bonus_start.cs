@@ -190,51 +190,51 @@ Start_bonus (){
 		}
 			
 			// A score of -500 is skipped here, so any slot holding that value is left untouched by
-			// this card; every other score drops by one and is floored at zero.
+			// this card; every other score drops by one and is floored at zero, but for the current
+			// player's, which gets its point back below.
 			if (Game_Manager.P1_score != -500){
 			Game_Manager.P1_score--;
-			if (Game_Manager.P1_score<0){Game_Manager.P1_score = 0;}
+			if (Game_Manager.P1_score<0 && Game_Manager.Xod != 1){Game_Manager.P1_score = 0;}
 			}
 			if (Game_Manager.P2_score != -500){
 			Game_Manager.P2_score--;
-			if (Game_Manager.P2_score<0){Game_Manager.P2_score = 0;}
+			if (Game_Manager.P2_score<0 && Game_Manager.Xod != 2){Game_Manager.P2_score = 0;}
 			}
 			if (Game_Manager.P3_score != -500){
 			Game_Manager.P3_score--;
-			if (Game_Manager.P3_score<0){Game_Manager.P3_score = 0;}
+			if (Game_Manager.P3_score<0 && Game_Manager.Xod != 3){Game_Manager.P3_score = 0;}
 			}
 			if (Game_Manager.P4_score != -500){
 			Game_Manager.P4_score--;
-			if (Game_Manager.P4_score<0){Game_Manager.P4_score = 0;}
+			if (Game_Manager.P4_score<0 && Game_Manager.Xod != 4){Game_Manager.P4_score = 0;}
 			}
 			if (Game_Manager.P5_score != -500){
 			Game_Manager.P5_score--;
-			if (Game_Manager.P5_score<0){Game_Manager.P5_score = 0;}
+			if (Game_Manager.P5_score<0 && Game_Manager.Xod != 5){Game_Manager.P5_score = 0;}
 			}
 			if (Game_Manager.P6_score != -500){
 			Game_Manager.P6_score--;
-			if (Game_Manager.P6_score<0){Game_Manager.P6_score = 0;}
+			if (Game_Manager.P6_score<0 && Game_Manager.Xod != 6){Game_Manager.P6_score = 0;}
 			}
 			if (Game_Manager.P7_score != -500){
 			Game_Manager.P7_score--;
-			if (Game_Manager.P7_score<0){Game_Manager.P7_score = 0;}
+			if (Game_Manager.P7_score<0 && Game_Manager.Xod != 7){Game_Manager.P7_score = 0;}
 			}
 			if (Game_Manager.P8_score != -500){
 			Game_Manager.P8_score--;
-			if (Game_Manager.P8_score<0){Game_Manager.P8_score = 0;}
+			if (Game_Manager.P8_score<0 && Game_Manager.Xod != 8){Game_Manager.P8_score = 0;}
 			}
 			
 			// Gives back the point just taken from the current player, so they end where they
-			// started. A player already at zero was clamped there and is not raised, so a zero
-			// stays zero instead of becoming one.
-			if (Game_Manager.Xod == 1 && Game_Manager.P1_score!=0){Game_Manager.P1_score++;}
-			if (Game_Manager.Xod == 2 && Game_Manager.P2_score!=0){Game_Manager.P2_score++;}
-			if (Game_Manager.Xod == 3 && Game_Manager.P3_score!=0){Game_Manager.P3_score++;}
-			if (Game_Manager.Xod == 4 && Game_Manager.P4_score!=0){Game_Manager.P4_score++;}
-			if (Game_Manager.Xod == 5 && Game_Manager.P5_score!=0){Game_Manager.P5_score++;}
-			if (Game_Manager.Xod == 6 && Game_Manager.P6_score!=0){Game_Manager.P6_score++;}
-			if (Game_Manager.Xod == 7 && Game_Manager.P7_score!=0){Game_Manager.P7_score++;}
-			if (Game_Manager.Xod == 8 && Game_Manager.P8_score!=0){Game_Manager.P8_score++;}
+			// started, a zero or a one included.
+			if (Game_Manager.Xod == 1){Game_Manager.P1_score++;}
+			if (Game_Manager.Xod == 2){Game_Manager.P2_score++;}
+			if (Game_Manager.Xod == 3){Game_Manager.P3_score++;}
+			if (Game_Manager.Xod == 4){Game_Manager.P4_score++;}
+			if (Game_Manager.Xod == 5){Game_Manager.P5_score++;}
+			if (Game_Manager.Xod == 6){Game_Manager.P6_score++;}
+			if (Game_Manager.Xod == 7){Game_Manager.P7_score++;}
+			if (Game_Manager.Xod == 8){Game_Manager.P8_score++;}
                
 		}
 		
@@ -284,36 +284,35 @@ Start_bonus (){
 		
 		}
 			
-			// Takes one point from every slot above zero, including the current player and slots
-			// at -500, which are below zero and so are skipped.
-			if (Game_Manager.P1_score > 0){
+			// Takes one point from every other slot above zero; slots at -500 are below zero and so
+			// are skipped.
+			if (Game_Manager.P1_score > 0 && Game_Manager.Xod != 1){
 			Game_Manager.P1_score--;
 			}
-			if (Game_Manager.P2_score > 0){
+			if (Game_Manager.P2_score > 0 && Game_Manager.Xod != 2){
 			Game_Manager.P2_score--;
 			}
-			if (Game_Manager.P3_score > 0){
+			if (Game_Manager.P3_score > 0 && Game_Manager.Xod != 3){
 			Game_Manager.P3_score--;
 			}
-			if (Game_Manager.P4_score > 0){
+			if (Game_Manager.P4_score > 0 && Game_Manager.Xod != 4){
 			Game_Manager.P4_score--;
 			}
-			if (Game_Manager.P5_score > 0){
+			if (Game_Manager.P5_score > 0 && Game_Manager.Xod != 5){
 			Game_Manager.P5_score--;
 			}
-			if (Game_Manager.P6_score > 0){
+			if (Game_Manager.P6_score > 0 && Game_Manager.Xod != 6){
 			Game_Manager.P6_score--;
 			}
-			if (Game_Manager.P7_score > 0){
+			if (Game_Manager.P7_score > 0 && Game_Manager.Xod != 7){
 			Game_Manager.P7_score--;
 			}
-			if (Game_Manager.P8_score > 0){
+			if (Game_Manager.P8_score > 0 && Game_Manager.Xod != 8){
 			Game_Manager.P8_score--;
 			}
 			
-			// The current player lost one point above if their score was positive, so the net gain
-			// is Players_count - 2 in that case: with 5 players and a score of 10, 10 - 1 + 4 =
-			// 13. At zero the full Players_count - 1 is added.
+			// The current player gains one point per other player: with 5 players and a score of
+			// 10, 10 + 4 = 14.
 			if (Game_Manager.Xod == 1){Game_Manager.P1_score = Game_Manager.P1_score + Game_Manager.Players_count - 1;}
 			if (Game_Manager.Xod == 2){Game_Manager.P2_score = Game_Manager.P2_score + Game_Manager.Players_count - 1;}
 			if (Game_Manager.Xod == 3){Game_Manager.P3_score = Game_Manager.P3_score + Game_Manager.Players_count - 1;}

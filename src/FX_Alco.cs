@@ -38,7 +38,7 @@ IEnumerator FX_mode () {
 }
 
 public void Close_learning () {
-	StopCoroutine (FX_mode());
+	StopAllCoroutines ();
 	Barmen.SetActive (false);
 	ITEMS.SetActive (true);
 	Barmen_say.SetActive (false);

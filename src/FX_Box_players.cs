@@ -35,7 +35,7 @@ IEnumerator FX_mode () {
 }
 
 public void Close_learning () {
-	StopCoroutine (FX_mode());
+	StopAllCoroutines ();
 	Barmen.SetActive (false);
 	ITEMS.SetActive (true);
 	}

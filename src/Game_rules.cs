@@ -24,6 +24,12 @@ public class Game_rules : MonoBehaviour {
 
 	void Start() {
 	anim = gameObject.GetComponent <Animator>();
+	Turn_info_name.text = "Turn : Oksana";
+	Players_score[0].text = "0";
+	Players_score[1].text = "0";
+	Players_turn[0].color = Player_turn_color;
+	Players_turn[1].color = new Color32(255, 255, 255, 255);
+	Players_turn[2].color = new Color32(255, 255, 255, 255);
 	StartCoroutine (Start_Learning ());
 	anim.speed = 0;
 	}

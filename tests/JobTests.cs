@@ -166,6 +166,16 @@ public class JobTests
         Do("click Bonus_done");
         Assert.Equal("Score_2: \"" + Game_Manager.P2_score + "\"", Line("Score_2"));
         Assert.Equal(player % 3 + 1, Game_Manager.Xod);
+
+        // Free drinks: all but the current player lose one, and a current score of 1 stays 1.
+        var bonus = Part<Bonus_start>("Stol_3p", "Bonus");
+        do
+        {
+            Game_Manager.Xod = 1;
+            Game_Manager.P1_score = 1; Game_Manager.P2_score = 3; Game_Manager.P3_score = 0;
+            bonus.Start_bonus();
+        } while (Game_Manager.Last_bonus_id != 6);
+        Assert.Equal(new[] { 0, 1, 2, 0 }, Scores());
     }
 
     [Fact]
