@@ -292,11 +292,9 @@ public class Gameplay : MonoBehaviour {
 
 
 		if (Game_Manager.Animation == "false") {
-			Animator anim = Card.GetComponent <Animator> ();
-			anim.enabled = false;
+			Card.GetComponent <Animator> ().enabled = false;
 		} else {
-			Animator anim = Card.GetComponent <Animator> ();
-			anim.enabled = true;
+			Card.GetComponent <Animator> ().enabled = true;
 
 			yield return new WaitForSeconds (2.0f);
 
@@ -746,28 +744,28 @@ public class Gameplay : MonoBehaviour {
 		Victory_message.SetActive (true);
 
 		if (Game_Manager.P1_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P1_name);
+			Vinner_is.text = ("" + Game_Manager.P1_name);
 		}
 		if (Game_Manager.P2_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P2_name);
+			Vinner_is.text = ("" + Game_Manager.P2_name);
 		}
 		if (Game_Manager.P3_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P3_name);
+			Vinner_is.text = ("" + Game_Manager.P3_name);
 		}
 		if (Game_Manager.P4_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P4_name);
+			Vinner_is.text = ("" + Game_Manager.P4_name);
 		}
 		if (Game_Manager.P5_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P5_name);
+			Vinner_is.text = ("" + Game_Manager.P5_name);
 		}
 		if (Game_Manager.P6_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P6_name);
+			Vinner_is.text = ("" + Game_Manager.P6_name);
 		}
 		if (Game_Manager.P7_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P7_name);
+			Vinner_is.text = ("" + Game_Manager.P7_name);
 		}
 		if (Game_Manager.P8_score >= Game_Manager.Game_for) {
-			Vinner_is.GetComponent <Text> ().text = ("" + Game_Manager.P8_name);
+			Vinner_is.text = ("" + Game_Manager.P8_name);
 		}
 	}
 
