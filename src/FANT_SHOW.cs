@@ -11,7 +11,6 @@ public class FANT_SHOW : MonoBehaviour
 {
     public GameObject Fant_Text;
     public GameObject Card_name;
-    int i;
 
     // Each quest: its id, then the Russian name and text, then the English name and text. The id
     // of a quest tells its set: 1.. base, 11.. drink pack, 21.. erotic pack, 31.. extreme pack.
@@ -53,9 +52,8 @@ public class FANT_SHOW : MonoBehaviour
         fants.RemoveAll (f => int.Parse (f [0]) == Game_Manager.Last_fant_id || int.Parse (f [0]) == Game_Manager.PreLast_fant_id);
 
         string[] fant = fants [Random.Range (0, fants.Count)];
-        i = int.Parse (fant [0]);
         Game_Manager.PreLast_fant_id = Game_Manager.Last_fant_id;
-        Game_Manager.Last_fant_id = i;
+        Game_Manager.Last_fant_id = int.Parse (fant [0]);
 
         if (!Game_Manager.ENG) {
             Card_name.GetComponent<Text>().text = fant [1];
