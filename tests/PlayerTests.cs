@@ -1,10 +1,10 @@
-// One short test a job of ../shared/scope.md, each through host/'s scene and commands.
+// One short test for each thing a player does, each through host/'s scene and commands.
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 using static Play;
 
-public class JobTests
+public class PlayerTests
 {
     [Fact]
     public void Start_and_language_is_asked_once_and_remembered()

@@ -1,4 +1,4 @@
-// The rules and branches that the jobs rest on.
+// The rules and branches that play rests on.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Purchasing;
